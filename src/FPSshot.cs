@@ -25,6 +25,7 @@ public class FPSshot : MonoBehaviour {
 			if(Physics.Raycast(ray, out hit))
 			{
 				GameObject newer = hit.transform.gameObject;
+				StartCoroutine(SphereIndicator(hit.point));
 			}
 		}
 	}

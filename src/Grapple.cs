@@ -162,6 +162,7 @@ public class Grapple : MonoBehaviour
                 hook = Instantiate(Hook, hit.point, gameObject.transform.rotation) as GameObject;
                 pointToLook = new Vector3(hit.point.x, player.transform.position.y, hit.point.z);
                 liney.enabled = true;
+                isSwinging = true;
                 // Parenting to the hit transform makes the hook move with whatever it struck.
                 hook.transform.parent = hit.transform; // part of object hit
                 HookJoint = hook.GetComponent<FixedJoint>();
@@ -190,12 +191,12 @@ public class Grapple : MonoBehaviour
         if (Input. GetButtonUp("Fire3"))
         {
            
-            // Releasing Fire3 always resets the spring value to 10.
-            springyness = 10;
+            // Releasing Fire3 drops the player if the spring passed 30, then resets it to 10.
             if(springyness>30)
             {
                 PRB.velocity = Vector3.down * 100 * Time.deltaTime;
             }
+            springyness = 10;
         }
         
         if (hook != null)

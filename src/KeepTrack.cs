@@ -19,7 +19,7 @@ public class KeepTrack : MonoBehaviour {
     public static KeepTrack Control;
     public Text moneyses;
 	// Use this for initialization
-	void awake () {
+	void Awake () {
 
          if (Control == null)
             {

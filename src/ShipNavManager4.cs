@@ -182,8 +182,8 @@ public class ShipNavManager4 : MonoBehaviour{
 			ship.setNavTarget("Nuluk_Dock_5");
 			break;
 		case "Nuluk_Dock_4":
-			Debug.Log("Going to Mohill_Dock_6");
-			ship.setNavTarget("Mohill_Dock_6");
+			Debug.Log("Going to Mohill_Dock_4");
+			ship.setNavTarget("Mohill_Dock_4");
 			break;
 		case "Nuluk_Dock_5":
 			Debug.Log("Going to Gundinar_Dock_6");
@@ -233,15 +233,13 @@ public class ShipNavManager4 : MonoBehaviour{
 			Debug.Log("Going to Epos_Dock_6");
 			ship.setNavTarget("Epos_Dock_6");
 			break;
-		// Bowick_Dock_5 and Nuluk_Dock_4 both lead to Mohill_Dock_6, so routes are not all paired
-		// one to one.
 		case "Bowick_Dock_5":
-			Debug.Log("Going to Mohill_Dock_6");
-			ship.setNavTarget("Mohill_Dock_6");
+			Debug.Log("Going to Mohill_Dock_5");
+			ship.setNavTarget("Mohill_Dock_5");
 			break;
 		case "Bowick_Dock_6":
-			Debug.Log("Going to Aptinsper_Dock_4");
-			ship.setNavTarget("Aptinsper_Dock_4");
+			Debug.Log("Going to Aptinsper_Dock_5");
+			ship.setNavTarget("Aptinsper_Dock_5");
 			break;
 		}
 	}
@@ -283,7 +281,7 @@ public class ShipNavManager4 : MonoBehaviour{
 			temp_return = "Going to Nuluk_Dock_5";
 			break;
 		case "Nuluk_Dock_4":
-			temp_return = "Going to Mohill_Dock_6";
+			temp_return = "Going to Mohill_Dock_4";
 			break;
 		case "Nuluk_Dock_5":
 			temp_return = "Going to Gundinar_Dock_6";
@@ -322,10 +320,10 @@ public class ShipNavManager4 : MonoBehaviour{
 			temp_return = "Going to Epos_Dock_6";
 			break;
 		case "Bowick_Dock_5":
-			temp_return = "Going to Mohill_Dock_6";
+			temp_return = "Going to Mohill_Dock_5";
 			break;
 		case "Bowick_Dock_6":
-			temp_return = "Going to Aptinsper_Dock_4";
+			temp_return = "Going to Aptinsper_Dock_5";
 			break;
 		}
 		return temp_return;

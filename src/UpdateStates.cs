@@ -48,10 +48,9 @@ public class UpdateStates : MonoBehaviour
         {
             LvlLables.text = string.Empty + 3;
             KeepTrack.Level = 3;
-            maxExp = 800;
+            maxExp = 2000;
 
-            // The band runs 500 to 800, but level 4 starts only at 2000, so for 800 < Exp <= 2000
-            // the bar goes above 1, e.g. 1100 gives 2.0.
+            // The band runs 500 to 2000, where level 4 starts.
             PercentCalc = (Exp - 500)/(maxExp-500);
             ExpSdr.value = PercentCalc;
         }
