@@ -71,6 +71,7 @@ namespace UnityEngine
 			return c;
 		}
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
+		public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 		public bool CompareTag(string tag) { return this.tag == tag; }
 		public void SetActive(bool value) { active = value; }
 

@@ -158,5 +158,6 @@ namespace UnityEngine
 		public int value;
 		public static implicit operator int(LayerMask mask) { return mask.value; }
 		public static implicit operator LayerMask(int value) { return new LayerMask { value = value }; }
+		public override string ToString() { return value.ToString(); }
 	}
 }
