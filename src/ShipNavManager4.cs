@@ -218,8 +218,8 @@ public class ShipNavManager4 : MonoBehaviour{
 			ship.setNavTarget("Epos_Dock_4");
 			break;
 		case "Epos_Dock_4":
-			Debug.Log("Going to Mohill_Dock_4");
-			ship.setNavTarget("Mohill_Dock_4");
+			Debug.Log("Going to Mohill_Dock_6");
+			ship.setNavTarget("Mohill_Dock_6");
 			break;
 		case "Epos_Dock_5":
 			Debug.Log("Going to Entfurnun_Dock_6");
@@ -308,7 +308,7 @@ public class ShipNavManager4 : MonoBehaviour{
 			temp_return = "Going to Epos_Dock_4";
 			break;
 		case "Epos_Dock_4":
-			temp_return = "Going to Mohill_Dock_4";
+			temp_return = "Going to Mohill_Dock_6";
 			break;
 		case "Epos_Dock_5":
 			temp_return = "Going to Entfurnun_Dock_6";
