@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -12,6 +14,9 @@ public abstract class Game
 {
 	static Game() { Scenes.Register(); }
 
+	/// <summary>What the scripts printed since the scene was loaded.</summary>
+	protected static StringWriter Log;
+
 	/// <summary>Resets the engine and the scripts' shared static values, loads the scene and runs its first frame.</summary>
 	protected static void Load(string scene)
 	{
@@ -22,7 +27,8 @@ public abstract class Game
 		Grapple.Kills = 0;
 		Pause.isPaused = false;
 		ItemsManager.items = new bool[2];
-		Random.InitState(1);
+		UnityEngine.Random.InitState(1);
+		Console.SetOut(Log = new StringWriter());
 		Application.LoadLevel(scene);
 		Engine.Step();
 		Engine.Step();

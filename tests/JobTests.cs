@@ -183,9 +183,11 @@ public class JobTests : Game
 		Vector3 from = next.transform.position;
 		Wait(1);
 		Assert.Equal(5, Vector3.Distance(from, next.transform.position), 2);
-		Wait(20);
-		Assert.Equal(4, Count("Bird(Clone)"));
-		Wait(6);
+		Wait(3);
+		Assert.Equal(1, Count("Bird(Clone)"));
+		Wait(1.1f);
+		Assert.Equal(2, Count("Bird(Clone)"));
+		Wait(16);
 		Assert.Equal(4, Count("Bird(Clone)"));
 	}
 
@@ -278,6 +280,7 @@ public class JobTests : Game
 	{
 		Load("OldHarbour");
 		Assert.Equal(1, Count("Ship(Clone)"));
+		Assert.Contains("NullReferenceException", Log.ToString());
 		Move("Player", 0, 0, 0);
 		Engine.Step();
 		Press("y");
@@ -285,6 +288,7 @@ public class JobTests : Game
 		Near(At("E_Dock_1"), ship.transform.position, 0.2f);
 		Wait(10);
 		Assert.InRange(Vector3.Distance(At("S_Dock_1"), ship.transform.position), 0, 7);
+		Assert.Contains("A ship has hit this box!", Log.ToString());
 		Move("Rock", ship.transform.position.x, 0, ship.transform.position.z);
 		Wait(0.05f);
 		Assert.Equal(4900, ship.GetComponent<ShipHealth>().HealthPoints);
