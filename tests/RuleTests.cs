@@ -101,6 +101,7 @@ public class RuleTests : Game
 		Get<MainMenuOptions>("Menu").LoadLevels("Nowhere");
 		Engine.Step();
 		Assert.NotNull(Find("Menu"));
+		Assert.Contains("Scene 'Nowhere' couldn't be loaded", Log.ToString());
 	}
 
 	static GameObject SpawnEscort()
