@@ -9,8 +9,6 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		static int lastId;
-		internal int id = ++lastId;
 		internal bool destroyed;
 		string objectName;
 
@@ -25,12 +23,7 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public override string ToString() { return name; }
 
-		internal Object Copy()
-		{
-			Object copy = (Object)MemberwiseClone();
-			copy.id = ++lastId;
-			return copy;
-		}
+		internal Object Copy() { return (Object)MemberwiseClone(); }
 
 		public static Object Instantiate(Object original) { return Engine.Instantiate(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Instantiate(original, position, rotation); }

@@ -51,24 +51,19 @@ namespace UnityEngine
 	{
 		internal static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
-		static List<T> Live<T>() where T : Component
-		{
-			return Engine.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToList();
-		}
-
 		internal static void Step()
 		{
 			float dt = Time.deltaTime;
-			foreach (Rigidbody body in Live<Rigidbody>())
+			foreach (Rigidbody body in Engine.Live<Rigidbody>())
 				if (!body.isKinematic) body.transform.position += body.velocity * dt;
-			foreach (NavMeshAgent agent in Live<NavMeshAgent>())
+			foreach (NavMeshAgent agent in Engine.Live<NavMeshAgent>())
 			{
 				Vector3 way = agent.destination - agent.transform.position;
 				if (agent.enabled && agent.hasPath && way.magnitude > 0)
 					agent.transform.position += way.magnitude <= agent.speed * dt ? way : way.normalized * agent.speed * dt;
 			}
 
-			List<Collider> colliders = Live<Collider>();
+			List<Collider> colliders = Engine.Live<Collider>();
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < colliders.Count; i++)
 				for (int j = i + 1; j < colliders.Count; j++)
@@ -106,7 +101,7 @@ namespace UnityEngine
 		{
 			hitInfo = default(RaycastHit);
 			bool found = false;
-			foreach (Collider c in Live<Collider>())
+			foreach (Collider c in Engine.Live<Collider>())
 			{
 				if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
 				Vector3 fromCentre = ray.origin - c.transform.position;
