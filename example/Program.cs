@@ -16,6 +16,7 @@ public static class Program
 	{
 		Scenes.Register();
 		Engine.LoadScene(args.Length > 0 ? args[0] : "MainMenu");
+		Engine.Step();
 		string line;
 		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 		{
