@@ -91,5 +91,12 @@ public class Health : MonoBehaviour {
             BloodUI.SetActive(false);
         }
     }
+    void OnTriggerExit(Collider other)
+    {
+        if (other.CompareTag("Bad"))
+        {
+            BloodUI.SetActive(false);
+        }
+    }
 
 }

@@ -44,23 +44,21 @@ public class ShopManager : MonoBehaviour {
         {
             
             Cursor.lockState = CursorLockMode.None;
+            Cursor.visible = true;
         }
-        // Sits outside the tag check, so any object staying in the trigger shows the cursor.
-        Cursor.visible = true;
     }
 
     public void PurchasItem (int Item)
     {
-        // Item 1 costs 50 and item 2 costs 40, charged without a balance check, so money can go
-        // negative.
-        if (Item == 1)
+        // Item 1 costs 50 and item 2 costs 40; with less money, nothing is bought.
+        if (Item == 1 && KeepTrack.Money >= 50)
         {
             KeepTrack.Money -= 50;
             moneyUI.text = string.Empty + KeepTrack.Money; 
             ItemsManager.items[0] = true;
 
         }
-        else if (Item == 2)
+        else if (Item == 2 && KeepTrack.Money >= 40)
         {
             KeepTrack.Money -= 40;
             moneyUI.text = string.Empty + KeepTrack.Money;

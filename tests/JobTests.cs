@@ -85,6 +85,9 @@ public class JobTests : Game
 		Wait(0.05f);
 		Assert.Equal(0.95f, Get<Slider>("HealthBar").value, 3);
 		Assert.True(Find("Blood").activeSelf);
+		Move("Bird(Clone)", 0, 0, 200);
+		Engine.Step();
+		Assert.False(Find("Blood").activeSelf);
 
 		Move("Player", 0, -1000, 0);
 		Engine.Step();
@@ -245,9 +248,11 @@ public class JobTests : Game
 		Assert.True(Find("ShopMenu").activeSelf);
 		Assert.Equal((CursorLockMode.None, true), (Cursor.lockState, Cursor.visible));
 		ShopManager shop = Get<ShopManager>("Shop");
+		KeepTrack.Money = 90;
 		shop.PurchasItem(1);
 		shop.PurchasItem(2);
-		Assert.Equal((-40, "-40"), (KeepTrack.Money, Shown("ShopMoney")));
+		shop.PurchasItem(2);
+		Assert.Equal((0, "0"), (KeepTrack.Money, Shown("ShopMoney")));
 		Assert.Equal(new[] { true, true }, ItemsManager.items);
 		Move("Player", 0, 0, 0);
 		Engine.Step();
