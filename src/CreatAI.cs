@@ -14,9 +14,9 @@ public class CreatAI : MonoBehaviour {
 	void Start () {
 
 		// Spreads each bird up to 2000 units across and 200 up or down from the spawner.
-		GameObject ji = (GameObject)Instantiate(Bird, gameObject.transform.position
-		                                        + new Vector3 ( Random.Range(-2000,2000), Random.Range(-200,200), Random.Range(-2000,2000)),
-		                                        gameObject.transform.rotation);
+		Instantiate(Bird, gameObject.transform.position
+		           + new Vector3 ( Random.Range(-2000,2000), Random.Range(-200,200), Random.Range(-2000,2000)),
+		           gameObject.transform.rotation);
 		// The first bird counts toward MaxBirds but is neither parented nor aimed at the target.
 		AICount++;
 
@@ -29,12 +29,12 @@ public class CreatAI : MonoBehaviour {
 		// After the first 10 seconds, one bird is made every 5 seconds until MaxBirds exist;
 		// AICount never goes down, so dead birds are not replaced.
 		if(timer < 0 && AICount < MaxBirds){
-			GameObject ji = (GameObject)Instantiate(Bird, gameObject.transform.position
+			GameObject newBird = (GameObject)Instantiate(Bird, gameObject.transform.position
 		         + new Vector3 ( Random.Range(-2000,2000), Random.Range(-200,200), Random.Range(-2000,2000)),
 			    gameObject.transform.rotation);
 			//Parents the Bird that is created to the mother
-			ji.transform.SetParent(gameObject.transform);
-			ji.transform.LookAt(target.transform);
+			newBird.transform.SetParent(gameObject.transform);
+			newBird.transform.LookAt(target.transform);
 			timer = 5;
 			AICount++;
 	

@@ -24,7 +24,6 @@ public class FPSshot : MonoBehaviour {
 			RaycastHit hit;
 			if(Physics.Raycast(ray, out hit))
 			{
-				GameObject newer = hit.transform.gameObject;
 				StartCoroutine(SphereIndicator(hit.point));
 			}
 		}

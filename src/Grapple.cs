@@ -141,7 +141,7 @@ public class Grapple : MonoBehaviour
             if (Physics.Raycast(ray, out hit, AimDistance, LayerMasky))
             {
                 Debug.Log("shotStuff");
-                GameObject boomer = Instantiate(boom, hit.point, gameObject.transform.rotation) as GameObject;
+                Instantiate(boom, hit.point, gameObject.transform.rotation);
             }
         }
         if (Input.GetButtonDown("Fire2"))//new press

@@ -73,7 +73,7 @@ public class SpawnShip : MonoBehaviour
 
         _ship.transform.position = spawnVector;
 
-        ShipFlew getTarget = _ship.GetComponent<ShipFlew>();
+        ShipFlew shipFly = _ship.GetComponent<ShipFlew>();
 
         // Order matters: increment, read the ID, add the record, set the start, then resolve the
         // target before reading it.
@@ -92,14 +92,14 @@ public class SpawnShip : MonoBehaviour
         target = _snm.getShip(count).getNavTarget();
 
         // The ship prefab must carry ShipFlew, or these calls throw.
-        getTarget.SetID(count);
+        shipFly.SetID(count);
 
         
 
 
-        getTarget.setTarget(target);
+        shipFly.setTarget(target);
 
-        Debug.Log("Ship number: " + getTarget.GetID());
+        Debug.Log("Ship number: " + shipFly.GetID());
 
 
     }
