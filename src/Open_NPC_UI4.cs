@@ -16,8 +16,8 @@ public class Open_NPC_UI4 : MonoBehaviour
 	void Start () 
 	{
 		npcBox = this.gameObject.GetComponent<SpawnShip4> ();
-		dBox.gameObject.SetActive (false);
-		NPC_Dialog = GameObject.Find ("DialogBox").gameObject.transform.GetComponent<Text>();
+		dBox.SetActive (false);
+		NPC_Dialog = GameObject.Find ("DialogBox").GetComponent<Text>();
 		NPC_Dialog.text = string.Empty;
 		whereAmIGoing = npcBox.WhereIsTheShipGoing ();
 		Debug.Log ("(Open_NPC_UI) this npc is set to go to : " + whereAmIGoing);
@@ -40,7 +40,7 @@ public class Open_NPC_UI4 : MonoBehaviour
 	{
 		if (other.gameObject.CompareTag ("Player") && (playerBusy == false)) 
 		{
-			dBox.gameObject.SetActive (true);
+			dBox.SetActive (true);
 			NPC_Dialog.text = "Hey! You want a quest?? \n we are " + whereAmIGoing + "\n'Y' or 'N'";
 		}
 	}
@@ -49,7 +49,7 @@ public class Open_NPC_UI4 : MonoBehaviour
 	{
 		if (other.gameObject.CompareTag ("Player")) 
 		{
-			dBox.gameObject.SetActive (true);
+			dBox.SetActive (true);
 
 			if (spawnShip == false) 
 			{
@@ -91,7 +91,7 @@ public class Open_NPC_UI4 : MonoBehaviour
 		if (other.gameObject.CompareTag ("Player")) 
 		{
 			NPC_Dialog.text = string.Empty;
-			dBox.gameObject.SetActive (false);
+			dBox.SetActive (false);
 		}
 
 		// Runs on any collider leaving, not only the player; it marks the ship as given so the

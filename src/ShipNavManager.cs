@@ -161,8 +161,8 @@ public class ShipNavManager : MonoBehaviour {
 
         fromLocation = shipToSetNavTarget.getStartLocation();
 
-        // Routes pair up both ways for E_Dock_1 and S_Dock_1 and for E_Dock_2 and W_Dock_2; the
-        // others are one-way.
+        // Routes pair up both ways for E_Dock_1 and S_Dock_1, E_Dock_2 and W_Dock_2, and S_Dock_3
+        // and W_Dock_3; the others are one-way.
         switch (fromLocation) {
             case "Aptinsper_Dock_4":
                 Debug.Log("going to Gundinar_Dock_4");

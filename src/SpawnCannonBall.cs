@@ -37,8 +37,8 @@ public class SpawnCannonBall : MonoBehaviour {
             timeLeft = timer;
         }
         
-        lookAT target = myParent.GetComponent<lookAT>();
-        isShooting = target.getShooting();
+        lookAT turret = myParent.GetComponent<lookAT>();
+        isShooting = turret.getShooting();
 
         Debug.Log("update" + isShooting);
 

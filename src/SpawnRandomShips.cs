@@ -77,7 +77,7 @@ public class SpawnRandomShips : MonoBehaviour {
         Debug.Log("spawner set to " + spawner.name);
 
         // Expects the spawner's first child to hold the SpawnShip component.
-        convoBox = spawner.gameObject.transform.GetChild(0).gameObject;
+        convoBox = spawner.transform.GetChild(0).gameObject;
         _spawnShip = convoBox.GetComponent<SpawnShip>();
         _spawnShip.SpawnShipHere();
     }

@@ -21,7 +21,7 @@ public class allAboard4 : MonoBehaviour {
 		{
 			Debug.Log ("The Player has entered the thing!!!!");
 			// The deck collider must have a parent, or this throws.
-			GameObject parent = other.transform.parent.transform.gameObject;
+			GameObject parent = other.transform.parent.gameObject;
 			mainPlayer.transform.parent = parent.transform;
 			Debug.Log ("(AllAboard) Player's Parent: " + other.transform.parent.name);
 		}
